@@ -39,10 +39,10 @@ namespace InspireScanCode
             foreach (char c in Marshal.PtrToStringUni(str))
             {
                 int key = (int)Dll_Camera.VkKeyScan(c); //low byte: virtual key; 0x100: Shift
-                if ((key & 0x100) != 0) Dll_Camera.keybd_event(0x10, 0, 0, 0);
+                if ((key & 0x100) != 0) Dll_Camera.keybd_event((byte)Keys.ShiftKey, 0, 0, 0);
                 Dll_Camera.keybd_event((byte)key, 0, 0, 0);
                 Dll_Camera.keybd_event((byte)key, 0, 2, 0); //2: KEYEVENTF_KEYUP
-                if ((key & 0x100) != 0) Dll_Camera.keybd_event(0x10, 0, 2, 0);
+                if ((key & 0x100) != 0) Dll_Camera.keybd_event((byte)Keys.ShiftKey, 0, 2, 0);
             }
             return true;
         }
